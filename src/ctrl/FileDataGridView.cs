@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using MyReName.mdl.dao;
-using MyReName.mdl.base_;
 using System.Collections;
 using System.IO;
 using System.Drawing;

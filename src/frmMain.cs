@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace MyReName
+{
+    public partial class frmMain : Form
+    {
+        public frmMain()
+        {
+            InitializeComponent();
+        }
+    }
+}
