@@ -472,10 +472,15 @@ namespace MyReName.ctrl
 
                 ClearSelection();
 
+                // A last row taken from above the target was inserted at nn - 1 by MoveTo.
+                if ((dragRowIndex2 < nn) && !mboolMoveToEndRowFlg)
+                {
+                    nn--;
+                }
                 for (int i = 0; i < dragRowIndex.GetLength(0); i++)
                 {
-                    // nn holds the target of the last move, so the moved block ends at nn and runs
-                    // upward; for example, three rows ending at 7 reselect rows 7, 6 and 5.
+                    // nn now holds where the last moved row landed, so the moved block ends at nn
+                    // and runs upward.
                     Rows[nn - i].Selected = true;
                 }
                 ExitDrag();
@@ -575,7 +580,7 @@ namespace MyReName.ctrl
             StringBuilder sb = new StringBuilder();
 
             sb.Append(Rows[pintRowIndex].Cells[frmMain.colInDirPath.Name].Value);
-            sb.Append(@"\");
+            sb.Append(Path.DirectorySeparatorChar);
             sb.Append(Rows[pintRowIndex].Cells[frmMain.colInFileName.Name].Value);
             sb.Append(Rows[pintRowIndex].Cells[frmMain.colExtension.Name].Value);
 
@@ -587,9 +592,8 @@ namespace MyReName.ctrl
         {
             sifi.ParentDirPath = Rows[pintRowIndex].Cells[frmMain.colInDirPath.Name].Value.ToString();
             sifi.FileName = Rows[pintRowIndex].Cells[frmMain.colInFileName.Name].Value.ToString();
-            // The size cell must hold text that parses as Int32; a file of 2 GB or more, or an
-            // empty cell, throws here.
-            sifi.FileSize = Int32.Parse(Rows[pintRowIndex].Cells[frmMain.colSize.Name].Value.ToString());
+            // The size cell holds the long that GetFileInfo read; an empty cell throws here.
+            sifi.FileSize = long.Parse(Rows[pintRowIndex].Cells[frmMain.colSize.Name].Value.ToString());
             sifi.LastWriteTime = DateTime.Parse(Rows[pintRowIndex].Cells[frmMain.colLastWriteTime.Name].Value.ToString());
             sifi.CreationTime = DateTime.Parse(Rows[pintRowIndex].Cells[frmMain.colCreationTime.Name].Value.ToString());
             sifi.Extension = Rows[pintRowIndex].Cells[frmMain.colExtension.Name].Value.ToString();

@@ -41,9 +41,9 @@ namespace MyReName.Tests
             Raise(target, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.Copy));
         }
 
-        protected static void Raise(Control target, string method, EventArgs e)
+        protected static void Raise(object target, string method, EventArgs e)
         {
-            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { e });
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { e });
         }
     }
 }
