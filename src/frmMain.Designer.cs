@@ -25,7 +25,11 @@ namespace MyReName
             frmMain.colLastWriteTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
             frmMain.colCreationTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.fdgvFile = new MyReName.ctrl.FileDataGridView();
+            this.pnlPattern = new System.Windows.Forms.Panel();
+            this.flpPattern = new System.Windows.Forms.FlowLayoutPanel();
+            this.btnAdd = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.fdgvFile)).BeginInit();
+            this.pnlPattern.SuspendLayout();
             this.SuspendLayout();
             // 
             // fdgvFile
@@ -33,7 +37,38 @@ namespace MyReName
             this.fdgvFile.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fdgvFile.Location = new System.Drawing.Point(0, 0);
             this.fdgvFile.Name = "fdgvFile";
-            this.fdgvFile.TabIndex = 0;
+            this.fdgvFile.TabIndex = 1;
+            // 
+            // pnlPattern
+            // 
+            this.pnlPattern.Controls.Add(this.flpPattern);
+            this.pnlPattern.Controls.Add(this.btnAdd);
+            this.pnlPattern.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlPattern.Location = new System.Drawing.Point(0, 0);
+            this.pnlPattern.Name = "pnlPattern";
+            this.pnlPattern.Size = new System.Drawing.Size(760, 72);
+            this.pnlPattern.TabIndex = 0;
+            // 
+            // flpPattern
+            // 
+            this.flpPattern.AutoScroll = true;
+            this.flpPattern.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.flpPattern.Location = new System.Drawing.Point(50, 0);
+            this.flpPattern.Name = "flpPattern";
+            this.flpPattern.Size = new System.Drawing.Size(710, 72);
+            this.flpPattern.TabIndex = 1;
+            this.flpPattern.WrapContents = false;
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.Dock = System.Windows.Forms.DockStyle.Left;
+            this.btnAdd.Location = new System.Drawing.Point(0, 0);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new System.Drawing.Size(50, 72);
+            this.btnAdd.TabIndex = 0;
+            this.btnAdd.Text = "追加";
+            this.btnAdd.UseVisualStyleBackColor = true;
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
             // 
             // frmMain
             // 
@@ -41,9 +76,11 @@ namespace MyReName
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(760, 420);
             this.Controls.Add(this.fdgvFile);
+            this.Controls.Add(this.pnlPattern);
             this.Name = "frmMain";
             this.Text = "MyReName";
             ((System.ComponentModel.ISupportInitialize)(this.fdgvFile)).EndInit();
+            this.pnlPattern.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -57,5 +94,8 @@ namespace MyReName
         public static System.Windows.Forms.DataGridViewTextBoxColumn colLastWriteTime;
         public static System.Windows.Forms.DataGridViewTextBoxColumn colCreationTime;
         internal MyReName.ctrl.FileDataGridView fdgvFile;
+        private System.Windows.Forms.Panel pnlPattern;
+        internal System.Windows.Forms.FlowLayoutPanel flpPattern;
+        internal System.Windows.Forms.Button btnAdd;
     }
 }

@@ -141,7 +141,7 @@ namespace MyReName.ctrl
             // InputBase
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.splitContainer1);
             this.Name = "InputBase";
             this.Size = new System.Drawing.Size(290, 125);

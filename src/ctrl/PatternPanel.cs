@@ -141,8 +141,6 @@ namespace MyReName.ctrl
             mlblCaption.MouseDown += new MouseEventHandler(mlblCaption_MouseDown);
             mlblCaption.MouseClick += new MouseEventHandler(mlblCaption_MouseClick);
             mlblCaption.KeyDown += new KeyEventHandler(PatternPanel_KeyDown);
-            this.GotFocus += new EventHandler(PatternPanel_GotFocus);
-            this.LostFocus += new EventHandler(PatternPanel_LostFocus);
 
             // Must be created before SetMode runs, because SetMode writes mptsdd.Pattern and would
             // throw on a null drop-down.
@@ -177,14 +175,6 @@ namespace MyReName.ctrl
             }
         }
 
-        private void PatternPanel_GotFocus(object sender, EventArgs e)
-        {
-            this.BorderStyle = BorderStyle.FixedSingle;
-        }
-        private void PatternPanel_LostFocus(object sender, EventArgs e)
-        {
-            this.BorderStyle = BorderStyle.None;
-        }
         /// <summary>
         /// Key presses on either label are re-raised as the panel's KeyDown so panel-level handlers
         /// see them.
@@ -219,8 +209,9 @@ namespace MyReName.ctrl
         }
 
         /// <summary>
-        /// Focus is taken before the button check so a right click still shows the focus border
-        /// before the context menu opens.
+        /// Focus is taken before the button check, so a right click focuses the block too. No focus
+        /// border is drawn: under Mono a change of BorderStyle recreates the window in the middle of
+        /// the press, and the click, the drag or the context menu that it starts is lost.
         /// </summary>
         private void label_MouseDown(object sender, MouseEventArgs e)
         {
