@@ -28,8 +28,21 @@ namespace MyReName
             this.pnlPattern = new System.Windows.Forms.Panel();
             this.flpPattern = new System.Windows.Forms.FlowLayoutPanel();
             this.btnAdd = new System.Windows.Forms.Button();
+            this.scFile = new System.Windows.Forms.SplitContainer();
+            this.dgvNewName = new System.Windows.Forms.DataGridView();
+            this.colNewFileName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.pnlRun = new System.Windows.Forms.Panel();
+            this.lblDestDir = new System.Windows.Forms.Label();
+            this.txtDestDir = new System.Windows.Forms.TextBox();
+            this.btnRun = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.fdgvFile)).BeginInit();
             this.pnlPattern.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.scFile)).BeginInit();
+            this.scFile.Panel1.SuspendLayout();
+            this.scFile.Panel2.SuspendLayout();
+            this.scFile.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvNewName)).BeginInit();
+            this.pnlRun.SuspendLayout();
             this.SuspendLayout();
             // 
             // fdgvFile
@@ -37,7 +50,10 @@ namespace MyReName
             this.fdgvFile.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fdgvFile.Location = new System.Drawing.Point(0, 0);
             this.fdgvFile.Name = "fdgvFile";
-            this.fdgvFile.TabIndex = 1;
+            this.fdgvFile.TabIndex = 0;
+            this.fdgvFile.RowsAddedv2 += new MyReName.ctrl.FileDataGridView.RowChangedEventHandler(this.fdgvFile_RowsChanged);
+            this.fdgvFile.RowsDraggedv2 += new MyReName.ctrl.FileDataGridView.RowChangedEventHandler(this.fdgvFile_RowsChanged);
+            this.fdgvFile.RowsRemovedv2 += new MyReName.ctrl.FileDataGridView.RowRemovedEventHandler(this.fdgvFile_RowsRemoved);
             // 
             // pnlPattern
             // 
@@ -70,17 +86,100 @@ namespace MyReName
             this.btnAdd.UseVisualStyleBackColor = true;
             this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
             // 
+            // scFile
+            // 
+            this.scFile.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.scFile.Location = new System.Drawing.Point(0, 72);
+            this.scFile.Name = "scFile";
+            this.scFile.Panel1.Controls.Add(this.fdgvFile);
+            this.scFile.Panel2.Controls.Add(this.dgvNewName);
+            this.scFile.Size = new System.Drawing.Size(760, 318);
+            this.scFile.SplitterDistance = 520;
+            this.scFile.TabIndex = 1;
+            // 
+            // dgvNewName
+            // 
+            this.dgvNewName.AllowUserToAddRows = false;
+            this.dgvNewName.AllowUserToDeleteRows = false;
+            this.dgvNewName.AllowUserToResizeRows = false;
+            this.dgvNewName.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgvNewName.BackgroundColor = System.Drawing.Color.White;
+            this.dgvNewName.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.None;
+            this.dgvNewName.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.dgvNewName.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colNewFileName});
+            this.dgvNewName.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvNewName.Location = new System.Drawing.Point(0, 0);
+            this.dgvNewName.Name = "dgvNewName";
+            this.dgvNewName.ReadOnly = true;
+            this.dgvNewName.RowHeadersVisible = false;
+            this.dgvNewName.TabIndex = 0;
+            // 
+            // colNewFileName
+            // 
+            this.colNewFileName.HeaderText = "新しいファイル名";
+            this.colNewFileName.Name = "colNewFileName";
+            this.colNewFileName.ReadOnly = true;
+            // 
+            // pnlRun
+            // 
+            this.pnlRun.Controls.Add(this.lblDestDir);
+            this.pnlRun.Controls.Add(this.txtDestDir);
+            this.pnlRun.Controls.Add(this.btnRun);
+            this.pnlRun.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlRun.Location = new System.Drawing.Point(0, 390);
+            this.pnlRun.Name = "pnlRun";
+            this.pnlRun.Size = new System.Drawing.Size(760, 30);
+            this.pnlRun.TabIndex = 2;
+            // 
+            // lblDestDir
+            // 
+            this.lblDestDir.AutoSize = true;
+            this.lblDestDir.Location = new System.Drawing.Point(3, 9);
+            this.lblDestDir.Name = "lblDestDir";
+            this.lblDestDir.TabIndex = 0;
+            this.lblDestDir.Text = "移動先フォルダ";
+            // 
+            // txtDestDir
+            // 
+            this.txtDestDir.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtDestDir.Location = new System.Drawing.Point(100, 5);
+            this.txtDestDir.Name = "txtDestDir";
+            this.txtDestDir.Size = new System.Drawing.Size(570, 19);
+            this.txtDestDir.TabIndex = 1;
+            this.txtDestDir.TextChanged += new System.EventHandler(this.txtDestDir_TextChanged);
+            // 
+            // btnRun
+            // 
+            this.btnRun.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnRun.Location = new System.Drawing.Point(680, 3);
+            this.btnRun.Name = "btnRun";
+            this.btnRun.Size = new System.Drawing.Size(75, 23);
+            this.btnRun.TabIndex = 2;
+            this.btnRun.Text = "実行";
+            this.btnRun.UseVisualStyleBackColor = true;
+            this.btnRun.Click += new System.EventHandler(this.btnRun_Click);
+            // 
             // frmMain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(760, 420);
-            this.Controls.Add(this.fdgvFile);
+            this.Controls.Add(this.scFile);
             this.Controls.Add(this.pnlPattern);
+            this.Controls.Add(this.pnlRun);
             this.Name = "frmMain";
             this.Text = "MyReName";
             ((System.ComponentModel.ISupportInitialize)(this.fdgvFile)).EndInit();
             this.pnlPattern.ResumeLayout(false);
+            this.scFile.Panel1.ResumeLayout(false);
+            this.scFile.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.scFile)).EndInit();
+            this.scFile.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvNewName)).EndInit();
+            this.pnlRun.ResumeLayout(false);
+            this.pnlRun.PerformLayout();
             this.ResumeLayout(false);
 
         }
@@ -97,5 +196,12 @@ namespace MyReName
         private System.Windows.Forms.Panel pnlPattern;
         internal System.Windows.Forms.FlowLayoutPanel flpPattern;
         internal System.Windows.Forms.Button btnAdd;
+        private System.Windows.Forms.SplitContainer scFile;
+        internal System.Windows.Forms.DataGridView dgvNewName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colNewFileName;
+        private System.Windows.Forms.Panel pnlRun;
+        private System.Windows.Forms.Label lblDestDir;
+        internal System.Windows.Forms.TextBox txtDestDir;
+        internal System.Windows.Forms.Button btnRun;
     }
 }

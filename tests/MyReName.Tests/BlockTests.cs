@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using MyReName.ctrl;
 using Xunit;
@@ -80,20 +79,7 @@ namespace MyReName.Tests
             dropDown.Close();
         }
 
-        PatternPanel AddBlock()
-        {
-            Raise(Form.btnAdd, "OnClick", EventArgs.Empty);
-            return (PatternPanel)Form.flpPattern.Controls[Form.flpPattern.Controls.Count - 1];
-        }
-
         static Label Preview(PatternPanel pp) => (Label)pp.Controls[0];
         static Label Caption(PatternPanel pp) => (Label)pp.Controls[1];
-        static Control Find(Control parent, string name) => parent.Controls.Find(name, true)[0];
-
-        internal static InputBase Input(PatternPanel pp)
-        {
-            var dropDown = (ToolStripDropDown)typeof(PatternPanel).GetField("mptsdd", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pp);
-            return (InputBase)((ToolStripControlHost)dropDown.Items[0]).Control;
-        }
     }
 }

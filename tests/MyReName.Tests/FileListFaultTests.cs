@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using MyReName.mdl;
 using Xunit;
@@ -65,21 +64,6 @@ namespace MyReName.Tests
             var sifi = default(common.StInFileInfo);
             Form.fdgvFile.GetInFileInfo(0, ref sifi);
             Assert.Equal(3L << 30, sifi.FileSize);
-        }
-
-        /// <summary>
-        /// A row drag inside the list: the press on a selected row, then the drop on the target.
-        /// Moving with the button held runs the blocking DoDragDrop, which sets the drag mode, and
-        /// DragOver makes the hovered row the target: both are set here as they set them.
-        /// </summary>
-        static void DragRows(Control grid, int from, int to)
-        {
-            var start = ((DataGridView)grid).GetCellDisplayRectangle(0, from, false).Location;
-            Raise(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, start.X + 2, start.Y + 2, 0));
-            var mode = grid.GetType().GetField("_DragMode", BindingFlags.NonPublic | BindingFlags.Instance);
-            mode.SetValue(grid, System.Enum.Parse(mode.FieldType, "In2In"));
-            grid.GetType().GetField("mintCurrentRowIndex", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(grid, to);
-            Raise(grid, "OnDragDrop", new DragEventArgs(new DataObject(from), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
         }
     }
 }
