@@ -350,8 +350,13 @@ namespace MyReName.ctrl
             mintCurrentRowIndex = -1;
             _DragMode = eDraggingMode.None;
             lblBar.Visible = false;
-            // Called again with None so that any drag left running ends with no effect.
-            this.DoDragDrop(mintCurrentRowIndex, DragDropEffects.None);
+            // Called again with None so that a drag left running, with a button still held, ends
+            // with no effect. Once the buttons are up there is none: under Mono the call would start
+            // a new drag that swallows the keys until the next click.
+            if (MouseButtons != MouseButtons.None)
+            {
+                this.DoDragDrop(mintCurrentRowIndex, DragDropEffects.None);
+            }
         }
 
         /// <summary>
