@@ -37,8 +37,22 @@ namespace MyReName.Tests
             Raise(Find(input, "btnSet"), "OnClick", EventArgs.Empty);
             Assert.Equal("05", Preview(pp).Text);
 
+            Find(input, "txtStartNo").Text = "7";
+            Raise(DropDown(pp), "OnOpened", EventArgs.Empty); // reopened without 設定
+            Assert.Equal("5", Find(input, "txtStartNo").Text);
+
             Raise(Find(input, "btnClear"), "OnClick", EventArgs.Empty);
             Assert.Equal("1", Find(input, "txtStartNo").Text);
+        }
+
+        [Fact]
+        public void FixedTextRefusesCharactersAFileNameForbids()
+        {
+            PatternPanel pp = AddBlock();
+            Find(Input(pp), "txtString").Text = "a/b";
+            Raise(Find(Input(pp), "btnSet"), "OnClick", EventArgs.Empty);
+            Assert.Equal(Color.Red, Find(Input(pp), "lblInfo").ForeColor);
+            Assert.Equal("_", Preview(pp).Text);
         }
 
         [Fact]
@@ -72,7 +86,7 @@ namespace MyReName.Tests
             PatternPanel pp = AddBlock();
             Raise(Caption(pp), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             InputBase input = Input(pp);
-            ToolStripDropDown dropDown = (ToolStripDropDown)input.Parent;
+            ToolStripDropDown dropDown = DropDown(pp);
             Assert.True(dropDown.Visible);
             Assert.Equal(new Size(290, 125), input.Size);
             Assert.True(dropDown.ClientRectangle.Contains(input.Bounds));

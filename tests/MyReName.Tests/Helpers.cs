@@ -51,10 +51,14 @@ namespace MyReName.Tests
             return pp;
         }
 
+        protected static ToolStripDropDown DropDown(PatternPanel pp)
+        {
+            return (ToolStripDropDown)typeof(PatternPanel).GetField("mptsdd", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pp);
+        }
+
         protected static InputBase Input(PatternPanel pp)
         {
-            var dropDown = (ToolStripDropDown)typeof(PatternPanel).GetField("mptsdd", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pp);
-            return (InputBase)((ToolStripControlHost)dropDown.Items[0]).Control;
+            return (InputBase)((ToolStripControlHost)DropDown(pp).Items[0]).Control;
         }
 
         protected static Control Find(Control parent, string name)
