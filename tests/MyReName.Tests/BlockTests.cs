@@ -21,9 +21,8 @@ namespace MyReName.Tests
         [Fact]
         public void TypeAndValuesAreSetInTheDropDown()
         {
-            PatternPanel pp = AddBlock();
+            PatternPanel pp = AddBlock(PatternPanel.ePattern.SerialNo); // chosen in the block's combo
             InputBase input = Input(pp);
-            ((ComboBox)Find(input, "cmbPattern")).SelectedValue = ((int)PatternPanel.ePattern.SerialNo).ToString();
             Assert.Equal("連番", Caption(pp).Text);
             Assert.Equal(80, pp.Width);
             Assert.Equal("01", Preview(pp).Text);
