@@ -513,16 +513,17 @@ namespace MyReName.ctrl
 
         /// <summary>
         /// Disposes the dynamic labels and inputs before removing them, then empties the hash and
-        /// the list so AddCtrl can register the same names again.
+        /// the list so AddCtrl can register the same names again. Dispose takes a control out of
+        /// its panel, so each loop runs over a copy of the panel's controls.
         /// </summary>
         private void ClearCtrls()
         {
-            foreach (Control c in scCtrl.Panel1.Controls)
+            foreach (Control c in new ArrayList(scCtrl.Panel1.Controls))
             {
                 c.Dispose();
             }
             scCtrl.Panel1.Controls.Clear();
-            foreach (Control c in scCtrl.Panel2.Controls)
+            foreach (Control c in new ArrayList(scCtrl.Panel2.Controls))
             {
                 c.Dispose();
             }

@@ -42,10 +42,10 @@ namespace MyReName.ctrl
 
         private ePattern _Pattern;
         /// <summary>
-        /// DefaultValue only affects designer serialization; the field itself starts as String, so
-        /// a designer-created panel left at SerialNo would not get SerialNo written.
+        /// DefaultValue only affects designer serialization, so it names String, the value the
+        /// field itself starts with.
         /// </summary>
-        [DefaultValue(ePattern.SerialNo)]
+        [DefaultValue(ePattern.String)]
         public ePattern Pattern
         {
             get
