@@ -147,7 +147,7 @@ namespace MyReName
             for (int i = 0; i < fdgvFile.Rows.Count; i++)
             {
                 GetOutFileInfo(i, ref sifi, ref sofi);
-                File.Move(Path.Combine(sifi.ParentDirPath, sifi.FileName + sifi.Extension), Path.Combine(sofi.ParentDirPath, sofi.FileName));
+                File.Move(fdgvFile.GetFullPath(i), Path.Combine(sofi.ParentDirPath, sofi.FileName));
             }
             fdgvFile.ClearList();
             SetNewFileNames();

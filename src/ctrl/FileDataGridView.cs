@@ -580,7 +580,7 @@ namespace MyReName.ctrl
         /// Folder, separator, name, then extension with no dot added, so the extension cell is
         /// expected to hold its own leading dot.
         /// </summary>
-        private string GetFullPath(int pintRowIndex)
+        internal string GetFullPath(int pintRowIndex)
         {
             StringBuilder sb = new StringBuilder();
 
