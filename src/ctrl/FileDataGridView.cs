@@ -48,7 +48,7 @@ namespace MyReName.ctrl
         private bool mboolMoveToEndRowFlg;
         private static string[] strMenu = { "選択行を削除", "一覧をクリア" };
         private int[] dragRowIndex;
-        private bool Flg;
+        private bool mboolDragFlg;
 
         public FileDataGridView()
         {
@@ -192,14 +192,14 @@ namespace MyReName.ctrl
             mintCurrentRowIndex = hitp.RowIndex;
 
             // ドラッグフラグOFF
-            Flg = false;
+            mboolDragFlg = false;
 
             // ドラッグ開始行が選択行であり、何も修飾キーが押されていない場合
             if (Rows[mintCurrentRowIndex].Selected && (ModifierKeys == Keys.None))
             {
                 // ドラッグフラグON
                 ReSetDragRowsIndexies();
-                Flg = true;
+                mboolDragFlg = true;
                 return;
             }
 
@@ -214,10 +214,10 @@ namespace MyReName.ctrl
             // Set by MouseDown on an already selected row, so the first row-validation after that
             // press is cancelled once, keeping the grid from changing the multi-row selection
             // before the drag starts.
-            if (Flg == true)
+            if (mboolDragFlg == true)
             {
                 e.Cancel = true;
-                Flg = false;
+                mboolDragFlg = false;
             }
         }
 
@@ -418,39 +418,39 @@ namespace MyReName.ctrl
         {
             if (_DragMode == eDraggingMode.In2In)
             {
-                Flg = false;
+                mboolDragFlg = false;
 
                 // The drop loop assumes ascending source indexes, since SelectedRows comes back in
                 // selection order rather than row order.
                 Array.Sort(dragRowIndex);
 
                 int adjust = 0;
-                int currentRowIndex = 0;
-                int dragRowIndex2 = 0;
-                int nn = 0;
+                int toOffset = 0;
+                int fromIndex = 0;
+                int toIndex = 0;
                 int minRowIndex = mintCurrentRowIndex;
                 int maxRowIndex = mintCurrentRowIndex;
                 for (int currentindex = 0; currentindex < dragRowIndex.GetLength(0); currentindex++)
                 {
-                    dragRowIndex2 = dragRowIndex[currentindex];
-                    nn = mintCurrentRowIndex;
+                    fromIndex = dragRowIndex[currentindex];
+                    toIndex = mintCurrentRowIndex;
 
-                    if (minRowIndex > dragRowIndex2)
+                    if (minRowIndex > fromIndex)
                     {
-                        minRowIndex = dragRowIndex2;
+                        minRowIndex = fromIndex;
                     }
-                    else if (minRowIndex > nn)
+                    else if (minRowIndex > toIndex)
                     {
-                        minRowIndex = nn;
+                        minRowIndex = toIndex;
                     }
 
-                    if (maxRowIndex < dragRowIndex2)
+                    if (maxRowIndex < fromIndex)
                     {
-                        maxRowIndex = dragRowIndex2;
+                        maxRowIndex = fromIndex;
                     }
-                    else if (maxRowIndex < nn)
+                    else if (maxRowIndex < toIndex)
                     {
-                        maxRowIndex = nn;
+                        maxRowIndex = toIndex;
                     }
 
                     // Each earlier move shifts later indexes: a row taken from above the target
@@ -458,35 +458,32 @@ namespace MyReName.ctrl
                     // rows from below the target land one slot further down each time.
                     if (currentindex > 0)
                     {
-                        if (dragRowIndex2 < (nn))
+                        if (fromIndex < toIndex)
                         {
                             adjust--;
-                            dragRowIndex2 = dragRowIndex2 + adjust;
+                            fromIndex = fromIndex + adjust;
                         }
-                        else if ((dragRowIndex2 > nn) && (dragRowIndex[currentindex - 1] >= (nn)))
+                        else if ((fromIndex > toIndex) && (dragRowIndex[currentindex - 1] >= toIndex))
                         {
-                            currentRowIndex++;
-                            nn = nn + currentRowIndex;
+                            toOffset++;
+                            toIndex = toIndex + toOffset;
                         }
                     }
-                    // dragRowIndex2 は、From　
-                    // nn は、ToIndex
-
-                    MoveTo(dragRowIndex2, nn);
+                    MoveTo(fromIndex, toIndex);
                 }
 
                 ClearSelection();
 
-                // A last row taken from above the target was inserted at nn - 1 by MoveTo.
-                if ((dragRowIndex2 < nn) && !mboolMoveToEndRowFlg)
+                // A last row taken from above the target was inserted at toIndex - 1 by MoveTo.
+                if ((fromIndex < toIndex) && !mboolMoveToEndRowFlg)
                 {
-                    nn--;
+                    toIndex--;
                 }
                 for (int i = 0; i < dragRowIndex.GetLength(0); i++)
                 {
-                    // nn now holds where the last moved row landed, so the moved block ends at nn
-                    // and runs upward.
-                    Rows[nn - i].Selected = true;
+                    // toIndex now holds where the last moved row landed, so the moved block ends
+                    // there and runs upward.
+                    Rows[toIndex - i].Selected = true;
                 }
                 ExitDrag();
 
