@@ -291,7 +291,7 @@ namespace MyReName.ctrl
                             break;
                     }
                     #endregion
-                    ((stCtrlBox)maryCtrlList[i]).Ctrl.Focus();
+                    ctrlbox.Ctrl.Focus();
                     return false;
                 }
             }
@@ -555,7 +555,7 @@ namespace MyReName.ctrl
             // stops that from causing a second, needless pattern change.
             if (cmbPattern.SelectedValue.ToString() != ((int)mpp.Pattern).ToString())
             {
-                mpp.Pattern = (PatternPanel.ePattern)int.Parse(((ComboBox)sender).SelectedValue.ToString());
+                mpp.Pattern = (PatternPanel.ePattern)int.Parse(cmbPattern.SelectedValue.ToString());
             }
         }
 

@@ -156,7 +156,7 @@ namespace MyReName.ctrl
             this.mlblPattern.AutoEllipsis = true;
 
             // Applies the colour, caption and width of the current pattern; _Pattern is still its
-            // default 0 (String) here, not the SerialNo named by DefaultValue.
+            // default 0 (String) here.
             SetMode();
         }
 
